@@ -11,7 +11,7 @@ namespace ST.Cameras.Installer
     /// Proxy for a plain Zenject Installer rather than a MonoInstaller, so it is not a scene
     /// component. Its binding logic runs on the native side.
     /// </summary>
-    public class CinemachineBindingInstaller : Installer<CinemachineBindingInstaller>
+    public class CinemachineBindingInstaller : Zenject.Installer<CinemachineBindingInstaller>
     {
         [CallerCount(0)]
         [CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 906246, XrefRangeEnd = 906254, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
