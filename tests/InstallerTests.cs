@@ -16,9 +16,11 @@ public unsafe class InstallerTests
 
     private static IntPtr Ptr(Il2CppObjectBase proxy) => IL2CPP.Il2CppObjectBaseToPtr(proxy);
 
-    private static IntPtr NewNative(string namespaceName, string name, string image = null) => IL2CPP.il2cpp_object_new(IL2CPP.GetIl2CppClass(image ?? namespaceName + ".dll", namespaceName, name));
+    private static IntPtr NewNative(string namespaceName, string name) => IL2CPP.il2cpp_object_new(IL2CPP.GetIl2CppClass(namespaceName + ".dll", namespaceName, name));
 
-    private static IntPtr NewInstaller(string name) => NewNative("ST.Cameras.Installer", name, "ST.Cameras.Installer.dll");
+    private static IntPtr InstallerClass(string name) => IL2CPP.GetIl2CppClass("ST.Cameras.Installer.dll", "ST.Cameras.Installer", name);
+
+    private static IntPtr NewInstaller(string name) => IL2CPP.il2cpp_object_new(InstallerClass(name));
 
     private static void InstallBindings(Il2CppObjectBase proxy) => ((dynamic)proxy).InstallBindings();
 
@@ -30,7 +32,7 @@ public unsafe class InstallerTests
         foreach (Type type in Proxies)
         {
             IntPtr obj = Ptr((Il2CppObjectBase)Activator.CreateInstance(type));
-            Assert.Equal(IL2CPP.GetIl2CppClass("ST.Cameras.Installer.dll", "ST.Cameras.Installer", type.Name), *(IntPtr*)obj);
+            Assert.Equal(InstallerClass(type.Name), *(IntPtr*)obj);
             Assert.Equal(new[] { type.Name + " .ctor" }, CallsOn(obj));
         }
     }
@@ -105,7 +107,7 @@ public unsafe class InstallerTests
     [Fact]
     public void InstallBindingsRunsANativeSubclassOverride()
     {
-        IntPtr subclass = NativeRuntime.DefineClass("Tests.dll", "Tests", "OverridingInstaller", IL2CPP.GetIl2CppClass("ST.Cameras.Installer.dll", "ST.Cameras.Installer", "MainCameraInstaller"), new (string, int)[0], ("InstallBindings", 1, null));
+        IntPtr subclass = NativeRuntime.DefineClass("Tests.dll", "Tests", "OverridingInstaller", InstallerClass("MainCameraInstaller"), new (string, int)[0], ("InstallBindings", 1, null));
         IntPtr obj = IL2CPP.il2cpp_object_new(subclass);
         new MainCameraInstaller(obj).InstallBindings();
         Assert.Equal(new[] { "OverridingInstaller InstallBindings" }, CallsOn(obj));
@@ -114,7 +116,7 @@ public unsafe class InstallerTests
     [Fact]
     public void ANativeExceptionComesBackAsIl2CppException()
     {
-        IntPtr subclass = NativeRuntime.DefineClass("Tests.dll", "Tests", "ThrowingInstaller", IL2CPP.GetIl2CppClass("ST.Cameras.Installer.dll", "ST.Cameras.Installer", "CameraInstaller"), new (string, int)[0], ("InstallBindings", 1, _ => throw new InvalidOperationException("no container")));
+        IntPtr subclass = NativeRuntime.DefineClass("Tests.dll", "Tests", "ThrowingInstaller", InstallerClass("CameraInstaller"), new (string, int)[0], ("InstallBindings", 1, _ => throw new InvalidOperationException("no container")));
         var exception = Assert.Throws<Il2CppException>(() => new CameraInstaller(IL2CPP.il2cpp_object_new(subclass)).InstallBindings());
         Assert.Equal("no container", exception.Message);
     }
