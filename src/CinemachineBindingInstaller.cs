@@ -20,10 +20,9 @@ namespace ST.Cameras.Installer
             // Rejects a wrapper with no native object before the call is made.
             IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
             IntPtr intPtr = default(IntPtr);
-            IntPtr* ptr = null;
             // Dispatch goes through the native object's class, so a native override wins. The null
             // pointer means no arguments.
-            IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), CinemachineBindingInstaller.NativeMethodInfoPtr_InstallBindings_Public_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref intPtr);
+            IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), CinemachineBindingInstaller.NativeMethodInfoPtr_InstallBindings_Public_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref intPtr);
             // Rethrows any exception the native call recorded in intPtr.
             Il2CppException.RaiseExceptionIfNecessary(intPtr);
         }
@@ -37,8 +36,7 @@ namespace ST.Cameras.Installer
         public unsafe CinemachineBindingInstaller() : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<CinemachineBindingInstaller>.NativeClassPtr))
         {
             IntPtr intPtr = default(IntPtr);
-            IntPtr* ptr = null;
-            IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(CinemachineBindingInstaller.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref intPtr);
+            IL2CPP.il2cpp_runtime_invoke(CinemachineBindingInstaller.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref intPtr);
             Il2CppException.RaiseExceptionIfNecessary(intPtr);
         }
 

@@ -20,10 +20,9 @@ namespace ST.Cameras.Installer
             // Fails early if this wrapper is not bound to a native object.
             IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
             IntPtr intPtr = default(IntPtr);
-            IntPtr* ptr = null;
             // Resolving the virtual method on the native instance means a native subclass override
             // is the one invoked. No arguments are passed.
-            IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), FinishAttackStagingInstaller.NativeMethodInfoPtr_InstallBindings_Public_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref intPtr);
+            IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), FinishAttackStagingInstaller.NativeMethodInfoPtr_InstallBindings_Public_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref intPtr);
             // Turns a native exception reported in intPtr into a managed throw.
             Il2CppException.RaiseExceptionIfNecessary(intPtr);
         }
@@ -36,8 +35,7 @@ namespace ST.Cameras.Installer
         public unsafe FinishAttackStagingInstaller() : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<FinishAttackStagingInstaller>.NativeClassPtr))
         {
             IntPtr intPtr = default(IntPtr);
-            IntPtr* ptr = null;
-            IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(FinishAttackStagingInstaller.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref intPtr);
+            IL2CPP.il2cpp_runtime_invoke(FinishAttackStagingInstaller.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref intPtr);
             Il2CppException.RaiseExceptionIfNecessary(intPtr);
         }
 
