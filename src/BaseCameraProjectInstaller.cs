@@ -19,22 +19,22 @@ namespace ST.Cameras.Installer
         {
             // Throws before any dispatch if this wrapper has no native object behind it.
             IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-            IntPtr intPtr = default(IntPtr);
+            IntPtr exception = default(IntPtr);
             // The method is resolved on the native object's own class, so an override in a native
             // subclass runs instead of this class's body. The null argument pointer fits a method
             // with no parameters.
-            IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), BaseCameraProjectInstaller.NativeMethodInfoPtr_InstallBindings_Public_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref intPtr);
-            // A native exception is written into intPtr and is rethrown here as a managed one.
-            Il2CppException.RaiseExceptionIfNecessary(intPtr);
+            IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), BaseCameraProjectInstaller.NativeMethodInfoPtr_InstallBindings_Public_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exception);
+            // A native exception that the call hands back is rethrown here as a managed one.
+            Il2CppException.RaiseExceptionIfNecessary(exception);
         }
 
         [CallerCount(12)]
         [CachedScanResults(RefRangeStart = 75368, RefRangeEnd = 75380, XrefRangeStart = 75368, XrefRangeEnd = 75380, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
         public unsafe BaseCameraProjectInstaller() : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<BaseCameraProjectInstaller>.NativeClassPtr))
         {
-            IntPtr intPtr = default(IntPtr);
-            IL2CPP.il2cpp_runtime_invoke(BaseCameraProjectInstaller.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref intPtr);
-            Il2CppException.RaiseExceptionIfNecessary(intPtr);
+            IntPtr exception = default(IntPtr);
+            IL2CPP.il2cpp_runtime_invoke(BaseCameraProjectInstaller.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exception);
+            Il2CppException.RaiseExceptionIfNecessary(exception);
         }
 
         static BaseCameraProjectInstaller()

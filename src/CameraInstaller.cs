@@ -21,11 +21,11 @@ namespace ST.Cameras.Installer
         {
             // Throws before dispatch if this wrapper has no native object.
             IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-            IntPtr intPtr = default(IntPtr);
+            IntPtr exception = default(IntPtr);
             // Virtual lookup on the native object lets a subclass override take effect. No
             // arguments are passed.
-            IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), CameraInstaller.NativeMethodInfoPtr_InstallBindings_Public_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref intPtr);
-            Il2CppException.RaiseExceptionIfNecessary(intPtr);
+            IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), CameraInstaller.NativeMethodInfoPtr_InstallBindings_Public_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exception);
+            Il2CppException.RaiseExceptionIfNecessary(exception);
         }
 
         /// <summary>
@@ -36,9 +36,9 @@ namespace ST.Cameras.Installer
         [CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 906243, XrefRangeEnd = 906246, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
         public unsafe CameraInstaller() : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<CameraInstaller>.NativeClassPtr))
         {
-            IntPtr intPtr = default(IntPtr);
-            IL2CPP.il2cpp_runtime_invoke(CameraInstaller.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref intPtr);
-            Il2CppException.RaiseExceptionIfNecessary(intPtr);
+            IntPtr exception = default(IntPtr);
+            IL2CPP.il2cpp_runtime_invoke(CameraInstaller.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exception);
+            Il2CppException.RaiseExceptionIfNecessary(exception);
         }
 
         static CameraInstaller()

@@ -19,12 +19,12 @@ namespace ST.Cameras.Installer
         {
             // Rejects a wrapper with no native object before the call is made.
             IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-            IntPtr intPtr = default(IntPtr);
+            IntPtr exception = default(IntPtr);
             // Dispatch goes through the native object's class, so a native override wins. The null
             // pointer means no arguments.
-            IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), CinemachineBindingInstaller.NativeMethodInfoPtr_InstallBindings_Public_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref intPtr);
-            // Rethrows any exception the native call recorded in intPtr.
-            Il2CppException.RaiseExceptionIfNecessary(intPtr);
+            IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), CinemachineBindingInstaller.NativeMethodInfoPtr_InstallBindings_Public_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exception);
+            // Rethrows any exception the native call recorded.
+            Il2CppException.RaiseExceptionIfNecessary(exception);
         }
 
         /// <summary>
@@ -35,9 +35,9 @@ namespace ST.Cameras.Installer
         [CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 906254, XrefRangeEnd = 906257, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
         public unsafe CinemachineBindingInstaller() : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<CinemachineBindingInstaller>.NativeClassPtr))
         {
-            IntPtr intPtr = default(IntPtr);
-            IL2CPP.il2cpp_runtime_invoke(CinemachineBindingInstaller.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref intPtr);
-            Il2CppException.RaiseExceptionIfNecessary(intPtr);
+            IntPtr exception = default(IntPtr);
+            IL2CPP.il2cpp_runtime_invoke(CinemachineBindingInstaller.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exception);
+            Il2CppException.RaiseExceptionIfNecessary(exception);
         }
 
         static CinemachineBindingInstaller()
