@@ -64,12 +64,12 @@ namespace ST.Cameras.Installer
         {
             get
             {
-                IntPtr intPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(CameraInstaller.NativeFieldInfoPtr_cameraController));
+                IntPtr fieldAddress = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + IL2CPP.il2cpp_field_get_offset(CameraInstaller.NativeFieldInfoPtr_cameraController));
                 // Reads the raw reference stored at the field's offset. Zero means the native
                 // field is unset, and the getter returns null.
-                IntPtr intPtr2 = *(IntPtr*)((void*)intPtr);
+                IntPtr storedPointer = *(IntPtr*)fieldAddress;
                 CameraController result;
-                if (intPtr2 == IntPtr.Zero)
+                if (storedPointer == IntPtr.Zero)
                 {
                     result = null;
                 }
@@ -77,16 +77,16 @@ namespace ST.Cameras.Installer
                 {
                     // A fresh wrapper is built on every read, so two reads are not reference-equal
                     // even when they point at the same native object.
-                    result = new CameraController(intPtr2);
+                    result = new CameraController(storedPointer);
                 }
                 return result;
             }
             set
             {
-                IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+                IntPtr nativeObject = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
                 // The value is stored through the GC write barrier so the native collector records
                 // the new reference. A plain pointer write would bypass it.
-                IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(CameraInstaller.NativeFieldInfoPtr_cameraController)), IL2CPP.Il2CppObjectBaseToPtr(value));
+                IL2CPP.il2cpp_gc_wbarrier_set_field(nativeObject, (IntPtr)((byte*)nativeObject + IL2CPP.il2cpp_field_get_offset(CameraInstaller.NativeFieldInfoPtr_cameraController)), IL2CPP.Il2CppObjectBaseToPtr(value));
             }
         }
 
@@ -94,10 +94,10 @@ namespace ST.Cameras.Installer
         {
             get
             {
-                IntPtr intPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(CameraInstaller.NativeFieldInfoPtr__defaultVirtualCameraManager));
-                IntPtr intPtr2 = *(IntPtr*)((void*)intPtr);
+                IntPtr fieldAddress = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + IL2CPP.il2cpp_field_get_offset(CameraInstaller.NativeFieldInfoPtr__defaultVirtualCameraManager));
+                IntPtr storedPointer = *(IntPtr*)fieldAddress;
                 VirtualCameraManager result;
-                if (intPtr2 == IntPtr.Zero)
+                if (storedPointer == IntPtr.Zero)
                 {
                     result = null;
                 }
@@ -105,14 +105,14 @@ namespace ST.Cameras.Installer
                 {
                     // As with cameraController, each read returns a new wrapper, or null for a
                     // zero pointer.
-                    result = new VirtualCameraManager(intPtr2);
+                    result = new VirtualCameraManager(storedPointer);
                 }
                 return result;
             }
             set
             {
-                IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-                IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(CameraInstaller.NativeFieldInfoPtr__defaultVirtualCameraManager)), IL2CPP.Il2CppObjectBaseToPtr(value));
+                IntPtr nativeObject = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+                IL2CPP.il2cpp_gc_wbarrier_set_field(nativeObject, (IntPtr)((byte*)nativeObject + IL2CPP.il2cpp_field_get_offset(CameraInstaller.NativeFieldInfoPtr__defaultVirtualCameraManager)), IL2CPP.Il2CppObjectBaseToPtr(value));
             }
         }
 

@@ -67,12 +67,12 @@ namespace ST.Cameras.Installer
 		{
 			get
 			{
-				IntPtr intPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(MainCameraInstaller.NativeFieldInfoPtr_mainCamera));
+				IntPtr fieldAddress = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + IL2CPP.il2cpp_field_get_offset(MainCameraInstaller.NativeFieldInfoPtr_mainCamera));
 				// A zero pointer at the field offset means the native field is unset, and the
 				// getter returns null.
-				IntPtr intPtr2 = *(IntPtr*)((void*)intPtr);
+				IntPtr storedPointer = *(IntPtr*)fieldAddress;
 				Camera result;
-				if (intPtr2 == IntPtr.Zero)
+				if (storedPointer == IntPtr.Zero)
 				{
 					result = null;
 				}
@@ -80,16 +80,16 @@ namespace ST.Cameras.Installer
 				{
 					// Each read builds a new Camera wrapper, so compare native pointers rather
 					// than wrapper references.
-					result = new Camera(intPtr2);
+					result = new Camera(storedPointer);
 				}
 				return result;
 			}
 			set
 			{
-				IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+				IntPtr nativeObject = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 				// The write barrier lets the native GC track the stored reference. Writing the
 				// pointer directly would skip it.
-				IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(MainCameraInstaller.NativeFieldInfoPtr_mainCamera)), IL2CPP.Il2CppObjectBaseToPtr(value));
+				IL2CPP.il2cpp_gc_wbarrier_set_field(nativeObject, (IntPtr)((byte*)nativeObject + IL2CPP.il2cpp_field_get_offset(MainCameraInstaller.NativeFieldInfoPtr_mainCamera)), IL2CPP.Il2CppObjectBaseToPtr(value));
 			}
 		}
 
@@ -97,24 +97,24 @@ namespace ST.Cameras.Installer
 		{
 			get
 			{
-				IntPtr intPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(MainCameraInstaller.NativeFieldInfoPtr_projectionMatrixConverter));
-				IntPtr intPtr2 = *(IntPtr*)((void*)intPtr);
+				IntPtr fieldAddress = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + IL2CPP.il2cpp_field_get_offset(MainCameraInstaller.NativeFieldInfoPtr_projectionMatrixConverter));
+				IntPtr storedPointer = *(IntPtr*)fieldAddress;
 				ProjectionMatrixConverter result;
-				if (intPtr2 == IntPtr.Zero)
+				if (storedPointer == IntPtr.Zero)
 				{
 					result = null;
 				}
 				else
 				{
 					// Same rules as mainCamera: a new wrapper per read, null for zero.
-					result = new ProjectionMatrixConverter(intPtr2);
+					result = new ProjectionMatrixConverter(storedPointer);
 				}
 				return result;
 			}
 			set
 			{
-				IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-				IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(MainCameraInstaller.NativeFieldInfoPtr_projectionMatrixConverter)), IL2CPP.Il2CppObjectBaseToPtr(value));
+				IntPtr nativeObject = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+				IL2CPP.il2cpp_gc_wbarrier_set_field(nativeObject, (IntPtr)((byte*)nativeObject + IL2CPP.il2cpp_field_get_offset(MainCameraInstaller.NativeFieldInfoPtr_projectionMatrixConverter)), IL2CPP.Il2CppObjectBaseToPtr(value));
 			}
 		}
 
@@ -122,24 +122,24 @@ namespace ST.Cameras.Installer
 		{
 			get
 			{
-				IntPtr intPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(MainCameraInstaller.NativeFieldInfoPtr__cinemachineBrain));
-				IntPtr intPtr2 = *(IntPtr*)((void*)intPtr);
+				IntPtr fieldAddress = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + IL2CPP.il2cpp_field_get_offset(MainCameraInstaller.NativeFieldInfoPtr__cinemachineBrain));
+				IntPtr storedPointer = *(IntPtr*)fieldAddress;
 				CinemachineBrain result;
-				if (intPtr2 == IntPtr.Zero)
+				if (storedPointer == IntPtr.Zero)
 				{
 					result = null;
 				}
 				else
 				{
 					// Same rules as mainCamera: a new wrapper per read, null for zero.
-					result = new CinemachineBrain(intPtr2);
+					result = new CinemachineBrain(storedPointer);
 				}
 				return result;
 			}
 			set
 			{
-				IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-				IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(MainCameraInstaller.NativeFieldInfoPtr__cinemachineBrain)), IL2CPP.Il2CppObjectBaseToPtr(value));
+				IntPtr nativeObject = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+				IL2CPP.il2cpp_gc_wbarrier_set_field(nativeObject, (IntPtr)((byte*)nativeObject + IL2CPP.il2cpp_field_get_offset(MainCameraInstaller.NativeFieldInfoPtr__cinemachineBrain)), IL2CPP.Il2CppObjectBaseToPtr(value));
 			}
 		}
 
@@ -149,14 +149,14 @@ namespace ST.Cameras.Installer
 			{
 				// pixelPerUnit is stored inline as a 4-byte int, so its value is read straight
 				// from the offset.
-				IntPtr intPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(MainCameraInstaller.NativeFieldInfoPtr_pixelPerUnit));
-				return *(int*)((void*)intPtr);
+				IntPtr fieldAddress = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + IL2CPP.il2cpp_field_get_offset(MainCameraInstaller.NativeFieldInfoPtr_pixelPerUnit));
+				return *(int*)fieldAddress;
 			}
 			// An int holds no reference, so it is written directly without the write barrier the
 			// object fields need.
 			set
 			{
-				*(int*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(MainCameraInstaller.NativeFieldInfoPtr_pixelPerUnit)) = value;
+				*(int*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + IL2CPP.il2cpp_field_get_offset(MainCameraInstaller.NativeFieldInfoPtr_pixelPerUnit)) = value;
 			}
 		}
 
